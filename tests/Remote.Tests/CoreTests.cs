@@ -37,10 +37,10 @@ namespace Remote.Tests
         }
 
         [Fact]
-        public void TextRoundTripsAndBadBytesGiveEmpty()
+        public void TextRoundTripsAndBadBytesGiveNull()
         {
             Assert.Equal("远程 remote", DSHelper.DeCompressString(DSHelper.Compress("远程 remote")));
-            Assert.Equal("", DSHelper.DeCompressString(NotDeflate));
+            Assert.Null(DSHelper.DeCompressString(NotDeflate));
         }
 
         [Fact]
@@ -48,6 +48,8 @@ namespace Remote.Tests
         {
             Assert.True(SQLHelper.isSQL("1' or 1=1"));
             Assert.False(SQLHelper.isSQL("hello"));
+            Assert.True(SQLHelper.isSQL("SELECT name FROM users"));
+            Assert.False(SQLHelper.isSQL("information"));
         }
 
         enum Mode
@@ -73,6 +75,8 @@ namespace Remote.Tests
             string path = Path.GetTempFileName();
             File.WriteAllText(path, "abc");
             Assert.Equal("900150983cd24fb0d6963f7d28e17f72", MD5.GetMD5HashFromFile(path));
+            using (new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.Equal("900150983cd24fb0d6963f7d28e17f72", MD5.GetMD5HashFromFile(path));
             File.Delete(path);
 
             Exception ex = Assert.Throws<Exception>(() => MD5.GetMD5HashFromFile(path));
@@ -87,6 +91,7 @@ namespace Remote.Tests
             Assert.False(UrlFilter.CheckURL("http://host/setup.exe"));
             Assert.True(UrlFilter.CheckURL("http://host/index.html"));
             Assert.True(UrlFilter.CheckURL("http://host/path"));
+            Assert.True(UrlFilter.CheckURL("http://host/login.do"));
         }
 
         [Fact]

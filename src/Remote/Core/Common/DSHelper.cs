@@ -126,8 +126,7 @@ namespace Remote.Core.Common
         /// <returns></returns>
         public static string DeCompressString(byte[] arrbts)
         {
-            // Unlike DeCompress, failure returns an empty string, so callers cannot tell bad data
-            // from empty text.
+            // Like DeCompress, failure returns null, so callers can tell bad data from empty text.
             try
             {
                 MemoryStream sm = new MemoryStream();
@@ -152,7 +151,7 @@ namespace Remote.Core.Common
             }
             catch
             {
-                return "";
+                return null;
             }
         }
         #endregion 

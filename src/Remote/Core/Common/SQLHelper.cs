@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 using System.Web;
 
 namespace Remote.Core.Common
@@ -8,14 +9,14 @@ namespace Remote.Core.Common
         
         public static bool isSQL(string str)
         {
-            // Matches are case-sensitive substrings, so "-" or "or" inside ordinary words also
-            // return true.
+            // Keywords match as whole words in any case; symbols and "0x" match anywhere.
             string sqlchr = "'|and|exec|insert|select|delete|update|count|*|%|chr|mid|master|truncate|char|declare|;|or|-|0x";
             string[] a = sqlchr.Split('|');
             for (int i = 0; i < a.Length; i++)
             {
                 // A null str throws here instead of returning false.
-                if (str.IndexOf(a[i]) >= 0)
+                string pattern = char.IsLetter(a[i][0]) ? @"\b" + a[i] + @"\b" : Regex.Escape(a[i]);
+                if (Regex.IsMatch(str, pattern, RegexOptions.IgnoreCase))
                     return true;
             }
             return false;

@@ -16,10 +16,11 @@ namespace Remote.Core.Helper
             {
                 // FileMode.Open throws when the file is missing; any failure, including that one,
                 // is rethrown as a plain Exception carrying only the original message.
-                FileStream file = new FileStream(fileName, FileMode.Open);
-                System.Security.Cryptography.MD5 md5 = new MD5CryptoServiceProvider();
-                byte[] retVal = md5.ComputeHash(file);
-                file.Close();
+                // Read access only, sharing reads, so read-only files and files open elsewhere hash too.
+                byte[] retVal;
+                using (FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (System.Security.Cryptography.MD5 md5 = new MD5CryptoServiceProvider())
+                    retVal = md5.ComputeHash(file);
 
                 StringBuilder sb = new StringBuilder();
                 for (int i = 0; i < retVal.Length; i++)
