@@ -22,7 +22,7 @@ namespace Remote.Core.Common
                 //把Dataset的内容写到内存流中
                 dt.WriteXml(sm1, XmlWriteMode.WriteSchema);
                 //把内存流转为字节数组
-                byte[] bt21 = sm1.ToArray();
+                byte[] bytes = sm1.ToArray();
                 sm1.Close(); sm1.Dispose();
                 // Compressed output goes to a fresh stream, because the first one is already
                 // closed.
@@ -31,7 +31,7 @@ namespace Remote.Core.Common
                 sm1.Position = 0;
                 DeflateStream ds1 = new DeflateStream(sm1, CompressionMode.Compress);
                 //把字节数组引入压缩流，进行压缩
-                ds1.Write(bt21, 0, bt21.Length);
+                ds1.Write(bytes, 0, bytes.Length);
                 // The DeflateStream has to be closed before ToArray so its final block is flushed;
                 // closing it also closes sm1, and ToArray still works on a closed MemoryStream.
                 ds1.Close(); ds1.Dispose();
@@ -59,14 +59,14 @@ namespace Remote.Core.Common
                 // Closing the writer flushes the text into sm1 before it is copied out.
                 sw.Close();
                 //把内存流转为字节数组
-                byte[] bt21 = sm1.ToArray();
+                byte[] bytes = sm1.ToArray();
                 sm1.Close(); sm1.Dispose();
                 sm1 = new MemoryStream();
                 //压缩流
                 sm1.Position = 0;
                 DeflateStream ds1 = new DeflateStream(sm1, CompressionMode.Compress);
                 //把字节数组引入压缩流，进行压缩
-                ds1.Write(bt21, 0, bt21.Length);
+                ds1.Write(bytes, 0, bytes.Length);
                 ds1.Close(); ds1.Dispose();
                 //返回压缩后结果 
                 return sm1.ToArray();
@@ -94,15 +94,15 @@ namespace Remote.Core.Common
                 //把流内容引入解压类中
                 DeflateStream ds1 = new DeflateStream(sm, CompressionMode.Decompress);
                 MemoryStream sm2 = new MemoryStream();
-                byte[] bt2 = new byte[128];
+                byte[] buffer = new byte[128];
                 // Read returns 0 only at the end of the data; each pass copies at most 128 bytes.
                 while (true)
                 {
                     //把压缩类中的原始内容读入sm2中
-                    int ii = ds1.Read(bt2, 0, 128);
-                    if (ii == 0)
+                    int count = ds1.Read(buffer, 0, buffer.Length);
+                    if (count == 0)
                         break;
-                    sm2.Write(bt2, 0, ii);
+                    sm2.Write(buffer, 0, count);
                 }
                 ds1.Close(); sm.Close();
                 // Rewinds so ReadXml starts at the beginning of the inflated XML.
@@ -135,14 +135,14 @@ namespace Remote.Core.Common
                 //把流内容引入解压类中
                 DeflateStream ds1 = new DeflateStream(sm, CompressionMode.Decompress);
                 MemoryStream sm2 = new MemoryStream();
-                byte[] bt2 = new byte[128];
+                byte[] buffer = new byte[128];
                 while (true)
                 {
                     //把压缩类中的原始内容读入sm2中
-                    int ii = ds1.Read(bt2, 0, 128);
-                    if (ii == 0)
+                    int count = ds1.Read(buffer, 0, buffer.Length);
+                    if (count == 0)
                         break;
-                    sm2.Write(bt2, 0, ii);
+                    sm2.Write(buffer, 0, count);
                 }
                 ds1.Close(); sm.Close();
                 sm2.Position = 0;
