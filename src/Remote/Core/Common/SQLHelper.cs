@@ -11,11 +11,11 @@ namespace Remote.Core.Common
         {
             // Keywords match as whole words in any case; symbols and "0x" match anywhere.
             string sqlchr = "'|and|exec|insert|select|delete|update|count|*|%|chr|mid|master|truncate|char|declare|;|or|-|0x";
-            string[] a = sqlchr.Split('|');
-            for (int i = 0; i < a.Length; i++)
+            string[] tokens = sqlchr.Split('|');
+            for (int i = 0; i < tokens.Length; i++)
             {
                 // A null str throws here instead of returning false.
-                string pattern = char.IsLetter(a[i][0]) ? @"\b" + a[i] + @"\b" : Regex.Escape(a[i]);
+                string pattern = char.IsLetter(tokens[i][0]) ? @"\b" + tokens[i] + @"\b" : Regex.Escape(tokens[i]);
                 if (Regex.IsMatch(str, pattern, RegexOptions.IgnoreCase))
                     return true;
             }
